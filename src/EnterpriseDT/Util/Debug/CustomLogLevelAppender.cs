@@ -1,0 +1,16 @@
+using EnterpriseDT.Util.Debug;
+using EnterpriseDT.Util.DateFormatting;
+
+namespace EnterpriseDT.Util.Debug
+{
+	/// <summary>
+	/// Defines the interface for an appender that can have it's own log level.
+	/// </summary>
+	public interface CustomLogLevelAppender : Appender
+	{
+        /// <summary>
+        /// Get and sets current log level.
+        /// </summary>
+        Level CurrentLevel { get; set; }
+	}
+}

@@ -229,8 +229,7 @@ namespace CompleteFtp.Configurer
 						break;
 
 					default:
-						// option is printed as its integer code, not as a character.
-						Console.WriteLine("Error: Invalid command-line argument: " + option);
+						Console.WriteLine("Error: Invalid command-line argument: " + (char)option);
 						ShowHelp();
 						operation = Operation.Abort;
 						break;

@@ -1,5 +1,4 @@
 using EnterpriseDT.Util.Debug;
-using EnterpriseDT.Util.DateFormatting;
 
 namespace EnterpriseDT.Util.Debug
 {
@@ -11,6 +10,6 @@ namespace EnterpriseDT.Util.Debug
         /// <summary>
         /// Get and sets current log level.
         /// </summary>
-        Level CurrentLevel { get; set; }
+        LogLevel CurrentLevel { get; set; }
 	}
 }

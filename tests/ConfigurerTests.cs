@@ -172,11 +172,12 @@ namespace Tests
 		[Fact]
 		public void FailuresExitWithTwoAndAreLogged()
 		{
+			string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cftpconfig.log");
+			int logged = File.Exists(logFile) ? File.ReadAllText(logFile).Length : 0;
 			Result badSql = Run(null, "/f", "site.sdf", "/q", "SELEC nothing");
 			Assert.Equal(2, badSql.ExitCode);
 			Assert.Contains("Check cftpconfig.log for more details", badSql.Output);
-			string log = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cftpconfig.log"));
-			Assert.Contains("ConfigEditor.Install", log);
+			Assert.Contains("ConfigEditor.Install", File.ReadAllText(logFile).Substring(logged));
 
 			Result noImport = Run(null, "/f", "site.sdf", "/i", "missing.sdf");
 			Assert.Equal(2, noImport.ExitCode);

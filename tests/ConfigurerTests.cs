@@ -74,13 +74,23 @@ namespace Tests
 			return Path.Combine(folder, name);
 		}
 
+		private static readonly string LogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cftpconfig.log");
+
+		/// <summary> The length of the log so far, so that a test reads only what its own runs wrote.</summary>
+		private static int LogLength()
+		{
+			return File.Exists(LogFile) ? File.ReadAllText(LogFile).Length : 0;
+		}
+
 		[Fact]
 		public void CreatesConfigurationWithPasswordHash()
 		{
+			int logged = LogLength();
 			string output = Ok(null, "/f", "site.sdf", "/p", "s3cret", "/q", "SELECT UserName, PasswordHash, Enabled FROM Users");
 
 			Assert.Equal("UserName\tPasswordHash\tEnabled\nadmin\t" + Hash("s3cret") + "\t1\n", output);
 			Assert.DoesNotContain("s3cret", File.ReadAllText(InFolder("site.sdf")));
+			Assert.DoesNotContain("s3cret", File.ReadAllText(LogFile).Substring(logged));
 		}
 
 		[Fact]
@@ -172,12 +182,11 @@ namespace Tests
 		[Fact]
 		public void FailuresExitWithTwoAndAreLogged()
 		{
-			string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cftpconfig.log");
-			int logged = File.Exists(logFile) ? File.ReadAllText(logFile).Length : 0;
+			int logged = LogLength();
 			Result badSql = Run(null, "/f", "site.sdf", "/q", "SELEC nothing");
 			Assert.Equal(2, badSql.ExitCode);
 			Assert.Contains("Check cftpconfig.log for more details", badSql.Output);
-			Assert.Contains("ConfigEditor.Install", File.ReadAllText(logFile).Substring(logged));
+			Assert.Contains("ConfigEditor.Install", File.ReadAllText(LogFile).Substring(logged));
 
 			Result noImport = Run(null, "/f", "site.sdf", "/i", "missing.sdf");
 			Assert.Equal(2, noImport.ExitCode);

@@ -106,11 +106,13 @@ namespace CompleteFtp.Configurer
 		/// <returns> 'abort' if appropriate, install otherwise.</returns>
 		private static Operation ReadArgs(string[] args, ConfigEditor config)
 		{
-			// Every argument is logged as given, so a password passed with /p appears in the log.
+			// Every argument is logged except the password that follows /p, which is masked.
 			StringBuilder builder = new StringBuilder("Command-line args:");
+			bool password = false;
 			foreach (string arg in args)
 			{
-				builder.Append(" ").Append(arg);
+				builder.Append(" ").Append(password && !arg.StartsWith("/") ? "********" : arg);
+				password = arg == "/p";
 			}
 			log.Info(builder.ToString().Trim());
 
@@ -129,7 +131,7 @@ namespace CompleteFtp.Configurer
 				int option = getopt.Getopt();
 				if (option != -1)
 				{
-					log.Info("Option {0}, argument {1}", (char)option, getopt.OptArg != null ? "\"" + getopt.OptArg + "\"" : "none");
+					log.Info("Option {0}, argument {1}", (char)option, getopt.OptArg != null ? (option == 'p' ? "********" : "\"" + getopt.OptArg + "\"") : "none");
 				}
 
 				switch (option)

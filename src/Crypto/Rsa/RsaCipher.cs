@@ -1,14 +1,15 @@
 using System;
+using EnterpriseDT.Util;
 
 namespace Crypto.Rsa;
 
 internal class RsaCipher
 {
-    private EnterpriseDT.Util.BigInteger modulus;
+    private BigInteger modulus;
 
-    private EnterpriseDT.Util.BigInteger exponent;
+    private BigInteger exponent;
 
-    internal RsaCipher(EnterpriseDT.Util.BigInteger modulus, EnterpriseDT.Util.BigInteger exponent)
+    internal RsaCipher(BigInteger modulus, BigInteger exponent)
     {
         this.modulus = modulus;
         this.exponent = exponent;
@@ -16,20 +17,16 @@ internal class RsaCipher
 
     internal byte[] Encrypt(byte[] data)
     {
-        int num = data.Length;
-        byte[] array = new byte[num + 1];
-        array[0] = 0;
-        int sourceIndex = 0;
-        Array.Copy(data, sourceIndex, array, 1, num);
-        EnterpriseDT.Util.BigInteger value = new EnterpriseDT.Util.BigInteger(array, array.Length);
-        EnterpriseDT.Util.BigInteger bigInteger = value.modPow(exponent, modulus);
-        return bigInteger.getBytes();
+        byte[] padded = new byte[data.Length + 1];
+        padded[0] = 0;
+        Array.Copy(data, 0, padded, 1, data.Length);
+        BigInteger value = new BigInteger(padded, padded.Length);
+        return value.modPow(exponent, modulus).getBytes();
     }
 
     internal byte[] Decrypt(byte[] data)
     {
-        EnterpriseDT.Util.BigInteger bigInteger = new EnterpriseDT.Util.BigInteger(data);
-        EnterpriseDT.Util.BigInteger bigInteger2 = bigInteger.modPow(exponent, modulus);
-        return bigInteger2.getBytes();
+        BigInteger value = new BigInteger(data);
+        return value.modPow(exponent, modulus).getBytes();
     }
 }

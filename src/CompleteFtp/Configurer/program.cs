@@ -247,12 +247,12 @@ namespace CompleteFtp.Configurer
 		static void AddThreadExceptionHandlers()
 		{
 			// receive unhandled exceptions
-			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(ourExceptionHandler);
-			Application.ThreadException += new ThreadExceptionEventHandler(ourExceptionHandler2);
+			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(UnhandledExceptionHandler);
+			Application.ThreadException += new ThreadExceptionEventHandler(ThreadExceptionHandler);
 		}
 
 		/// <summary> Logs an unhandled exception.</summary>
-		static void ourExceptionHandler2(object o, ThreadExceptionEventArgs args)
+		static void ThreadExceptionHandler(object o, ThreadExceptionEventArgs args)
 		{
 			// write message to console
 			Console.WriteLine("Error: " + args.Exception.Message);
@@ -262,7 +262,7 @@ namespace CompleteFtp.Configurer
 		}
 
 		/// <summary> Logs an unhandled exception.</summary>
-		static void ourExceptionHandler(object o, UnhandledExceptionEventArgs args)
+		static void UnhandledExceptionHandler(object o, UnhandledExceptionEventArgs args)
 		{
 			// write message to console
 			Console.WriteLine("Error: " + ((Exception)args.ExceptionObject).Message);
